@@ -39,12 +39,14 @@ namespace Plugin.Extension.Tests
                 logger.Warning("warning");
                 logger.Error("error");
                 logger.Error(boom, "error");
+                logger.Fatal("fatal");
+                logger.Fatal(boom, "fatal");
             });
 
             Assert.Equal(new[]
             {
                 "WARN verbose", "WARN debug", "INFO info 1", "WARN warning", "ERROR error", "ERROR error",
-                boom.ToString(), ""
+                boom.ToString(), "ERROR fatal", "ERROR fatal", boom.ToString(), ""
             }, lines);
         }
 

@@ -15,18 +15,18 @@ namespace Plugin.Extension.LogEventSinks
         }
 
         /// <summary>
-        /// Only Error keeps the attached exception. Information maps to Info, and every other
-        /// level, including Fatal, Debug and Verbose, is written as Warn.
+        /// Error and Fatal are written as Error, keeping the attached exception. Information maps
+        /// to Info, and every other level, Warning, Debug and Verbose, is written as Warn.
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
             // The message is rendered before the level check, so each branch writes the same text.
             var message = logEvent.RenderMessage(_formatProvider);
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
             }
